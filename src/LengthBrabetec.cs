@@ -129,7 +129,7 @@ namespace Library
             double diamBarra = Math.Round(Convert.ToDouble(hashtableProperties["DIAMETER_NOMINAL"])/1000, 4);
 
             // Radii are kept to whole millimeters. For example, 37.6 mm becomes 0.038 m. The
-            // special radius is read from "DIM_TD", unlike the "Quaviria_DIM_RE" key in the two-table
+            // special radius is read from "DIM_TD", as "Quaviria_DIM_TD" is in the two-table
             // overload.
             double radioDoblado = Math.Round(Convert.ToDouble(hashtableProperties["DIM_R"])/1000,3);
             double radioEsp = Math.Round(Convert.ToDouble(hashtableProperties["DIM_TD"])/1000,3);
@@ -179,9 +179,9 @@ namespace Library
             // Same conversion as the single-table overload: millimeters to meters, kept to 0.1 mm.
             double diamBarra = Math.Round(Convert.ToDouble(hashtableDimentions["DIAMETER_NOMINAL"]) / 1000, 4);
 
-            // Radii are kept to whole millimeters. The special radius uses the key "Quaviria_DIM_RE".
+            // Radii are kept to whole millimeters. The special radius uses the key "Quaviria_DIM_TD".
             double radioDoblado = Math.Round(Convert.ToDouble(hashtableUserProperties["Quaviria_DIM_R"])/ 1000, 3);
-            double radioEsp = Math.Round(Convert.ToDouble(hashtableUserProperties["Quaviria_DIM_RE"])/ 1000, 3);
+            double radioEsp = Math.Round(Convert.ToDouble(hashtableUserProperties["Quaviria_DIM_TD"])/ 1000, 3);
 
             double alfa = Math.Round(Convert.ToDouble(hashtableUserProperties["Quaviria_ANG_S"]), 2);
             double beta = Math.Round(Convert.ToDouble(hashtableUserProperties["Quaviria_ANG_T"]), 2);
@@ -899,8 +899,8 @@ namespace Library
                         long45 = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
                         longSup90 = LengthFactors.FactorSup90(diamBarra, radioDoblado, alfa);
                         q2 = LengthFactors.FactorSup90(diamBarra, radioDoblado, beta);
-                        // e is not used in this sum, and g counts twice.
-                        longitudBarra = (a + b + c + d + f + 2 * g + 3 * long90 + 2 * long45 + longSup90 + q2);
+                        // g counts twice.
+                        longitudBarra = (a + b + c + d + e + f + 2 * g + 3 * long90 + 2 * long45 + longSup90 + q2);
                         break;
                     case "2V": //CYE2-V
                         longSup90 = LengthFactors.FactorSup90(diamBarra, radioEsp, alfa);
