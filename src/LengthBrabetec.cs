@@ -771,7 +771,7 @@ namespace Library
                         // within −1..1, or the length becomes NaN.
                         q1 = Math.Asin((b - (radioDoblado + diamBarra) * Math.Cos((beta * Math.PI / 180.0)))
                             / ((2 * (radioEsp - radioDoblado)) + (radioDoblado + diamBarra)));
-                        longitudBarra = a + q1 * 2 * (diamBarra / 2.0 + radioEsp) + (Math.PI / 2 - beta * Math.PI / 180.0 - q1) * (radioDoblado + diamBarra / 2.0) * a;
+                        longitudBarra = a + q1 * 2 * (diamBarra / 2.0 + radioEsp) + (Math.PI / 2 - beta * Math.PI / 180.0 - q1) * (radioDoblado + diamBarra / 2.0);
                         break;
                     case "0P": //CYE0-P
                         long90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);

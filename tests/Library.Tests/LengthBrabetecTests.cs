@@ -58,6 +58,12 @@ namespace Library.Tests
         }
 
         [Fact]
+        public void CalculateLength_0L_AddsSideAOnce()
+        {
+            Assert.Equal(1.0, Core("0L", 2.0, 0.032) - Core("0L", 1.0, 0.032), 10);
+        }
+
+        [Fact]
         public void CalculateLength_FromRebar_RoundsHalfAwayFromZero()
         {
             RebarENT rebar = new RebarENT { Forma = "10", A = 1.125 };
