@@ -10,28 +10,24 @@ namespace Library
     {
         public static double FactorEqual90(double diamBarra, double radioDoblado)
         {
-            double factorputaway = (Math.PI * (radioDoblado + diamBarra / 2) / 2) - 2 * (radioDoblado + diamBarra);
-            return factorputaway;
+            return (Math.PI * (radioDoblado + diamBarra / 2) / 2) - 2 * (radioDoblado + diamBarra);
         }
 
         public static double FactorEqual45(double diamBarra, double radioDoblado)
         {
-            double factorputaway = (Math.PI * (radioDoblado + diamBarra / 2) * 135 / 180) - 2 * (radioDoblado + diamBarra);
-            return factorputaway;
+            return (Math.PI * (radioDoblado + diamBarra / 2) * 135 / 180) - 2 * (radioDoblado + diamBarra);
         }
 
         public static double FactorSup90(double diamBarra, double radioDoblado, double angulo)
         {
             double anguloRad = (Math.PI - (angulo * Math.PI / 180));
-            double factorputaway = ((radioDoblado + diamBarra / 2) * anguloRad) - 2 * (radioDoblado + diamBarra) * (Math.Tan(anguloRad / 2));
-            return factorputaway;
+            return ((radioDoblado + diamBarra / 2) * anguloRad) - 2 * (radioDoblado + diamBarra) * (Math.Tan(anguloRad / 2));
         }
 
         public static double FactorInf90(double diamBarra, double radioDoblado, double angulo)
         {
             double anguloRad = (Math.PI - (angulo * Math.PI / 180));
-            double factorputaway = ((radioDoblado + diamBarra / 2) * anguloRad) - 2 * (radioDoblado + diamBarra);
-            return factorputaway;
+            return ((radioDoblado + diamBarra / 2) * anguloRad) - 2 * (radioDoblado + diamBarra);
         }
 
         /// <summary>
@@ -40,8 +36,7 @@ namespace Library
         /// </summary>
         public static double FactorEqual00(double diamBarra, double radioEsp)
         {
-            double factorputaway = (Math.PI * (radioEsp + diamBarra / 2)) - 2 * (radioEsp + diamBarra);
-            return factorputaway;
+            return (Math.PI * (radioEsp + diamBarra / 2)) - 2 * (radioEsp + diamBarra);
         }
 
     }
