@@ -110,7 +110,7 @@ namespace Library
             // passes these through unchanged.
             try
             {
-                double putawayfator = 0;
+                double factorEqual00 = 0;
                 // Matching is exact and case-sensitive, so "0a" or " 10" fall to default. A null
                 // forma also reaches default, since a string switch never matches null against a
                 // constant case.
@@ -140,8 +140,8 @@ namespace Library
                         // FactorEqual00 is the correction for one 180° bend on radioEsp; shapes
                         // add it once per such bend, here twice. Example with diamBarra 0.012 and
                         // radioEsp 0.05: π·0.056 − 2·0.062 ≈ 0.0519.
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + e + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + e + 2 * factorEqual00;
                         break;
 
                     case "16":
@@ -149,13 +149,13 @@ namespace Library
                         break;
 
                     case "17":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + factorEqual00;
                         break;
 
                     case "18":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + 2 * factorEqual00;
                         break;
 
                     case "19":
@@ -189,11 +189,11 @@ namespace Library
                         break;
 
                     case "26":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
                         // Same full circle as shape 22, with b counted twice and one 180°
                         // correction.
                         result = 2 * Math.PI * (a + diamBarra / 2) + 2 * b +
-                            putawayfator;
+                            factorEqual00;
                         break;
 
                     case "27":
@@ -209,8 +209,8 @@ namespace Library
                         break;
 
                     case "30":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + 2 * factorEqual00;
                         break;
 
                     case "31":
@@ -221,8 +221,8 @@ namespace Library
                         break;
 
                     case "33":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = c + d + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = c + d + factorEqual00;
                         break;
 
                     case "34":
@@ -381,13 +381,13 @@ namespace Library
                         break;
 
                     case "72":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + factorEqual00;
                         break;
 
                     case "73":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + factorEqual00;
                         break;
 
                     case "74":
@@ -443,13 +443,13 @@ namespace Library
                         break;
 
                     case "87":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + 2 * factorEqual00;
                         break;
 
                     case "88":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = 2 * a + b + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = 2 * a + b + 2 * factorEqual00;
                         break;
 
                     case "89":
@@ -526,8 +526,8 @@ namespace Library
                         break;
 
                     case "0Y":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + e + f + g + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + e + f + g + factorEqual00;
                         break;
 
                     case "0Z":
@@ -589,8 +589,8 @@ namespace Library
                         // FactorEqual45 corrects for a bend whose arc is 135/180 of π on
                         // radioDoblado. 1.1780972450961724 is 3π/8, a 67.5° arc on the same
                         // centreline radius.
-                        double putfactor = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
-                        result = 2 * Math.PI * (a + diamBarra / 2) + b + 1.1780972450961724 * (radioDoblado + diamBarra / 2) + 2 * c + 2 * (putfactor);
+                        double factorEqual45 = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
+                        result = 2 * Math.PI * (a + diamBarra / 2) + b + 1.1780972450961724 * (radioDoblado + diamBarra / 2) + 2 * c + 2 * factorEqual45;
                         break;
 
                     case "2P":
@@ -748,27 +748,27 @@ namespace Library
                         break;
 
                     case "7M":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + i + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + i + factorEqual00;
                         break;
 
                     case "7N":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + e + 2 * i + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + e + 2 * i + 2 * factorEqual00;
                         break;
 
                     case "7O":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + e + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + e + 2 * factorEqual00;
                         break;
 
                     case "7P":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + g + putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + g + factorEqual00;
                         break;
 
                     case "7S":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
                         result = a + b + c + d + e;
                         break;
 
@@ -793,8 +793,8 @@ namespace Library
                         break;
 
                     case "8A":
-                        putawayfator = LengthFactors.FactorEqual00(diamBarra, radioEsp);
-                        result = a + b + c + d + e + 2 * putawayfator;
+                        factorEqual00 = LengthFactors.FactorEqual00(diamBarra, radioEsp);
+                        result = a + b + c + d + e + 2 * factorEqual00;
                         break;
 
                     default:
