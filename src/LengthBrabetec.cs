@@ -1083,7 +1083,7 @@ namespace Library
                         q2 = LengthFactors.FactorSup90(diamBarra, radioDoblado, beta);
                         // The arc here multiplies by radioEsp alone, with no half-diameter term.
                         // beta's allowance counts twice.
-                        longitudBarra = (a * 2 + (alfa * Math.PI / 180.0) * radioEsp * (1) + q2 * 2);
+                        longitudBarra = (a * 2 + (alfa * Math.PI / 180.0) * radioEsp + q2 * 2);
                         break;
                     case "6E": //CYE6-E
                         q2 = LengthFactors.FactorInf90(diamBarra, radioEsp, alfa);

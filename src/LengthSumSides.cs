@@ -496,13 +496,11 @@ namespace Library
                         break;
 
                     case "0P":
-                        // 0.017453292519943295 is π/180, the same degree-to-radian factor written
-                        // as alfa * Math.PI / 180 in other cases.
-                        result = a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2);
+                        result = a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2);
                         break;
 
                     case "0Q":
-                        result = a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2);
+                        result = a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2);
                         break;
 
                     case "0R":
@@ -510,11 +508,11 @@ namespace Library
                         break;
 
                     case "0S":
-                        result = a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2);
+                        result = a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2);
                         break;
 
                     case "0T":
-                        result = a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2);
+                        result = a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2);
                         break;
 
                     case "0W":
@@ -587,10 +585,10 @@ namespace Library
 
                     case "2G":
                         // FactorEqual45 corrects for a bend whose arc is 135/180 of π on
-                        // radioDoblado. 1.1780972450961724 is 3π/8, a 67.5° arc on the same
+                        // radioDoblado. Math.PI * 3.0 / 8.0 is a 67.5° arc on the same
                         // centreline radius.
                         double factorEqual45 = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
-                        result = 2 * Math.PI * (a + diamBarra / 2) + b + 1.1780972450961724 * (radioDoblado + diamBarra / 2) + 2 * c + 2 * factorEqual45;
+                        result = 2 * Math.PI * (a + diamBarra / 2) + b + Math.PI * 3.0 / 8.0 * (radioDoblado + diamBarra / 2) + 2 * c + 2 * factorEqual45;
                         break;
 
                     case "2P":
@@ -714,11 +712,11 @@ namespace Library
                         break;
 
                     case "6D":
-                        result = a * 2 + ((alfa * Math.PI / 180) * radioEsp * 1);
+                        result = a * 2 + ((alfa * Math.PI / 180) * radioEsp);
                         break;
 
                     case "6E":
-                        result = a + b + ((alfa * Math.PI / 180) * radioEsp * 1);
+                        result = a + b + ((alfa * Math.PI / 180) * radioEsp);
                         break;
 
                     case "6F":
