@@ -17,7 +17,6 @@ namespace Library
             // arithmetic noise is stripped.
             diameter = Math.Round(diameter, 4);
 
-            string codigoBrabetec = null;
             string diametroBrabetec = null;
             // Length is converted from meters to whole centimeters. Math.Round with no mode uses
             // banker's rounding, so 0.125 m becomes 12.5 and then 12, not 13.
@@ -59,8 +58,7 @@ namespace Library
             }
             // The code is the diameter letter, then the shape text, then the length in
             // centimeters. For example, 0.013, "A1", 1.5 gives "IA1150".
-            codigoBrabetec = diametroBrabetec + shape + longitudBrabetec;
-            return codigoBrabetec;
+            return diametroBrabetec + shape + longitudBrabetec;
         }
         /// <summary>
         /// This overload takes the diameter prefix as given, with no lookup. Any string, including
@@ -68,13 +66,11 @@ namespace Library
         /// </summary>
         public static string CodigoBrabetec(string stringDiameter, string shape, double longBrabetec)
         {
-            string codigoBrabetec = null;
             // Length uses the same meter-to-centimeter banker's rounding as the numeric overload,
             // so both overloads agree on the length part.
             string longitudBrabetec = Math.Round(longBrabetec * 100, 0).ToString();
 
-            codigoBrabetec = stringDiameter + shape + longitudBrabetec;
-            return codigoBrabetec;
+            return stringDiameter + shape + longitudBrabetec;
         }
 
         #endregion
